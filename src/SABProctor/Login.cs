@@ -9,7 +9,6 @@ namespace ZennoFen.Windows.Tools.SABProctor
     {
         // Fields
         private Overlay _overlay;
-        private OverlayButtons _overlayButtons;
 
         // Constructors
         public Login()
@@ -34,8 +33,7 @@ namespace ZennoFen.Windows.Tools.SABProctor
             _overlay = new Overlay();
             _overlay.ChngWarningLbl(string.Empty);
             _overlay.Show();
-            _overlayButtons = new OverlayButtons();
-            _overlayButtons.Show();
+            new OverlayButtons().Show();
 
             this.btnStartMonitoring.Enabled = false;
             this.monitorTimer.Start();

@@ -1,7 +1,4 @@
-using System;
-using System.Reflection;
 using System.Windows.Forms;
-using ZennoFen.Windows.Tools.SABProctor.Properties;
 using Xunit;
 
 namespace ZennoFen.Windows.Tools.SABProctor.Tests
@@ -13,19 +10,14 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
             return (PictureBox)buttons.Controls["buttonPanel"].Controls[name];
         }
 
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void RefreshAndZoomClicks_SetTheFlagsThatTheSettersClear()
         {
             using (var buttons = new OverlayButtons())
             {
-                Click(PictureBox(buttons, "pictureBoxRefresh"));
-                Click(PictureBox(buttons, "pictureBoxZoomIn"));
-                Click(PictureBox(buttons, "pictureBoxZoomOut"));
+                ProgramTests.Click(PictureBox(buttons, "pictureBoxRefresh"));
+                ProgramTests.Click(PictureBox(buttons, "pictureBoxZoomIn"));
+                ProgramTests.Click(PictureBox(buttons, "pictureBoxZoomOut"));
                 Assert.True(buttons.RefreshPage && buttons.ZoomIn && buttons.ZoomOut);
 
                 buttons.RefreshPage = false;
@@ -41,10 +33,11 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
             using (var buttons = new OverlayButtons())
             {
                 PictureBox exit = PictureBox(buttons, "pictureBoxExit");
+                var enabledImage = exit.Image;
                 Assert.Equal(Cursors.Hand, exit.Cursor);
 
                 buttons.PictureBoxExitDisable = true;
-                Assert.NotNull(exit.Image);
+                Assert.NotSame(enabledImage, exit.Image);
                 Assert.Equal(Cursors.Default, exit.Cursor);
             }
         }

@@ -24,7 +24,7 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
             return Path.Combine(dataHome, "ZennoFen", "SABProctor", "SAB-Proctor.log");
         }
 
-        private static void Click(Control control)
+        internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
