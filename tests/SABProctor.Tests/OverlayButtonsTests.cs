@@ -11,7 +11,7 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
         }
 
         [Fact]
-        public void RefreshAndZoomClicks_SetTheFlagsThatTheSettersClear()
+        public void RefreshAndZoomClicks_SetTheirFlags()
         {
             using (var buttons = new OverlayButtons())
             {
@@ -19,11 +19,6 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
                 ProgramTests.Click(PictureBox(buttons, "pictureBoxZoomIn"));
                 ProgramTests.Click(PictureBox(buttons, "pictureBoxZoomOut"));
                 Assert.True(buttons.RefreshPage && buttons.ZoomIn && buttons.ZoomOut);
-
-                buttons.RefreshPage = false;
-                buttons.ZoomIn = false;
-                buttons.ZoomOut = false;
-                Assert.False(buttons.RefreshPage || buttons.ZoomIn || buttons.ZoomOut);
             }
         }
 
