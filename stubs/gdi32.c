@@ -1,5 +1,6 @@
-/* Stand-in for Windows' Gdi32.dll (CreateRoundRectRgn) so that SAB Proctor runs under Mono.
-   Under Mono, Region.FromHrgn clones a libgdiplus region, so the rounded rectangle is built as one. */
+/* Stand-in for Windows' Gdi32.dll (CreateRoundRectRgn, DeleteObject) so that SAB Proctor runs under Mono.
+   Under Mono, Region.FromHrgn clones a libgdiplus region, so the rounded rectangle is built as one,
+   and DeleteObject frees that region. */
 #include <stddef.h>
 
 typedef void GpPath;
@@ -10,6 +11,7 @@ int GdipAddPathArcI(GpPath *path, int x, int y, int width, int height, float sta
 int GdipClosePathFigure(GpPath *path);
 int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 int GdipDeletePath(GpPath *path);
+int GdipDeleteRegion(GpRegion *region);
 
 GpRegion *CreateRoundRectRgn(int left, int top, int right, int bottom, int ellipse_width, int ellipse_height)
 {
@@ -25,4 +27,9 @@ GpRegion *CreateRoundRectRgn(int left, int top, int right, int bottom, int ellip
     GdipCreateRegionPath(path, &region);
     GdipDeletePath(path);
     return region;
+}
+
+int DeleteObject(GpRegion *region)
+{
+    return GdipDeleteRegion(region) == 0;
 }

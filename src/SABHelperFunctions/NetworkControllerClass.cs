@@ -144,11 +144,11 @@ namespace ZennoFen.Windows.Tools.SABHelperFunctions
             }
             catch
             {
-                // A failed download falls back once with downloadFile set to false. That call
-                // writes SettingsClass.HostsFileStrings only if no hosts file exists at the path,
-                // and it does not recurse.
+                // A failed download falls back once with downloadFile set to false, and its result
+                // is returned. That call writes SettingsClass.HostsFileStrings only if no hosts file
+                // exists at the path, and it does not recurse.
                 if (downloadFile)
-                    CreateHostsFile(false);
+                    fileGenSuccess = CreateHostsFile(false);
                 else
                     fileGenSuccess = false;
             }

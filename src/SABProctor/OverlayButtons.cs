@@ -31,7 +31,9 @@ namespace ZennoFen.Windows.Tools.SABProctor
             InitializeComponent();
 
             // set the panel as round corner
-            this.buttonPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.buttonPanel.Width + 10, this.buttonPanel.Height, 20, 20));
+            IntPtr regionHandle = CreateRoundRectRgn(0, 0, this.buttonPanel.Width + 10, this.buttonPanel.Height, 20, 20);
+            this.buttonPanel.Region = Region.FromHrgn(regionHandle);
+            DeleteObject(regionHandle);
 
             //Add ToolTops on menu items
             this.helperTip.ShowAlways = true;
@@ -99,7 +101,8 @@ namespace ZennoFen.Windows.Tools.SABProctor
         // mouse left button click event
         private void pictureBoxExit_Click(object sender, EventArgs e)
         {
-            _exitApplication = true;
+            if (!_btnExitDisable)
+                _exitApplication = true;
         }
 
         // mouse left button click event
@@ -126,6 +129,9 @@ namespace ZennoFen.Windows.Tools.SABProctor
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect,
                                                             int nRightRect, int nBottomRect,
                                                             int nWidthEllipse, int nHeightEllipse);
+
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Clean up any resources being used.

@@ -64,6 +64,7 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
             TextWriter consoleOut = Console.Out;
             int overlaysWithoutUndertaking = -1, overlays = -1, overlayButtons = -1;
+            bool exitWhileDisabled = true;
             string warning = null;
 
             // Closes the message box that the click without the undertaking shows.
@@ -91,7 +92,13 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
                 overlays = Application.OpenForms.OfType<Overlay>().Count();
                 overlayButtons = Application.OpenForms.OfType<OverlayButtons>().Count();
                 warning = Application.OpenForms.OfType<Overlay>().First().Controls["lblWarning"].Text;
-                Click(Application.OpenForms.OfType<OverlayButtons>().First().Controls.Find("pictureBoxExit", true)[0]);
+                OverlayButtons bar = Application.OpenForms.OfType<OverlayButtons>().First();
+                Control exit = bar.Controls.Find("pictureBoxExit", true)[0];
+                bar.PictureBoxExitDisable = true;
+                Click(exit);
+                exitWhileDisabled = OverlayButtons.ExitApplication;
+                bar.PictureBoxExitDisable = false;
+                Click(exit);
             };
             Application.Idle += drive;
             try
@@ -108,6 +115,7 @@ namespace ZennoFen.Windows.Tools.SABProctor.Tests
             Assert.Equal(1, overlays);
             Assert.Equal(1, overlayButtons);
             Assert.Equal(string.Empty, warning);
+            Assert.False(exitWhileDisabled);
             string log = File.ReadAllText(LogPath(dataHome));
             Assert.Contains("Application Started", log);
             Assert.Contains("Application Closed", log);
