@@ -26,7 +26,7 @@ namespace ZennoFen.Windows.Tools.SABProctor
                     // strip goes flush with that screen's right edge. For example, a 1920x1080
                     // screen and the label's designer size of 895x22 give (1025, 1058). If no
                     // screen holds the location, the form stays where it is.
-                    Location = new Point((s.Bounds.Right) - (lblWarning.Width), (s.Bounds.Height) - (lblWarning.Height));
+                    Location = new Point(s.Bounds.Right - lblWarning.Width, s.Bounds.Height - lblWarning.Height);
                     break;
                 }
             }
@@ -37,7 +37,7 @@ namespace ZennoFen.Windows.Tools.SABProctor
         {
             // Any text other than string.Empty shows the fixed warning, and that includes null.
             // The passed text itself is never displayed.
-            this.WriteTextSafe(((keyPressedText != string.Empty) ? "You are pressing ctrl/fn/alt key, you will be able to exit from the tool after the assessment is over." : string.Empty));
+            this.WriteTextSafe(keyPressedText != string.Empty ? "You are pressing ctrl/fn/alt key, you will be able to exit from the tool after the assessment is over." : string.Empty);
         }
 
         #region Cross Threading

@@ -50,7 +50,7 @@ namespace ZennoFen.Windows.Tools.SABProctor
                     // The bar sits 88 pixels left of the screen's right edge, centred on half the
                     // screen height. For example, a 1080-high screen and the 176-high panel give y
                     // = 540 - 88 = 452.
-                    Location = new Point((s.Bounds.Right) - (88), (s.Bounds.Height / 2) - (buttonPanel.Height / 2));
+                    Location = new Point(s.Bounds.Right - 88, s.Bounds.Height / 2 - buttonPanel.Height / 2);
                     break;
                 }
             }
