@@ -5,7 +5,6 @@ namespace ZennoFen.Windows.Tools.SABHelperFunctions
 {
     public static class SecurityMonitorClass
     {
-        // Fields
         public enum WindowShowStyle
         {
             Hide = 0,
